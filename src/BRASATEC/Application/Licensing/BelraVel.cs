@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using BRASATEC.Application.Data;
+using BRASATEC.Application.Forms;
+
+namespace BRASATEC.Application.Licensing {
+    /// <summary>
+    /// Receives the IDs of the products whose licenses are to be removed.
+    /// </summary>
+    internal delegate void RemoveLicensesHandler(IEnumerable<string> productids);
+    internal delegate void StatusEventHandler(bool bRegistering, string strStatus);
+}

@@ -1,0 +1,7 @@
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void UpdateUserInformationCompletedEventHandler(object sender, UpdateUserInformationCompletedEventArgs e);
+#pragma warning restore 1591

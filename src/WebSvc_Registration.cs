@@ -1,6 +1,7 @@
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
+using BRASATEC.Application.Licensing;
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
 public delegate void RegisterCompletedEventHandler(object sender, RegisterCompletedEventArgs e);

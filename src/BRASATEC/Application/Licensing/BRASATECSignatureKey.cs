@@ -1,3 +1,5 @@
+// A stand-in for the vendor's public key, which can't be had: a public key whose private half
+// nobody has, so that no licence, registration or subscription passes its signature check.
 using System;
 using System.Security.Cryptography;
 

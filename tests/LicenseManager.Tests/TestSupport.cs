@@ -36,7 +36,9 @@ namespace BRASATEC.Application.Licensing.Tests
         internal static void UseTemporaryDataFolder()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", strTempFolder);
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(strTempFolder, true);
+            EventHandler removeFolder = (sender, e) => Directory.Delete(strTempFolder, true);
+            AppDomain.CurrentDomain.ProcessExit += removeFolder;
+            AppDomain.CurrentDomain.DomainUnload += removeFolder;
         }
 
         protected ManagerTest()

@@ -47,6 +47,7 @@ namespace BRASATEC.Application.Licensing.Tests
                 Assert.Equal(new[] { "SCAN Studio (Subscription)", "Ada Lovelace", "SCAN-1001", "Single user", "Not registered", "Unknown Subscription" }, Row(list, 1));
                 Assert.Equal(100, list.Columns[5].Width);
                 Assert.Equal("(Not registered)", Find<Label>(form, "lblUserInfo").Text);
+                Assert.Contains("No subscription is on record for the product SCAN", Log);
 
                 LicenseManagerApp.RemoveLicenses(new[] { "SCAN" });
                 Assert.Equal(0, list.Columns[5].Width);

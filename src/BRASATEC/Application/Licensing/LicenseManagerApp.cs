@@ -162,10 +162,11 @@ namespace BRASATEC.Application.Licensing
         static RegistrationRequest CreateRegistrationRequest()
         {
             License[] aoLicenses = GetLicenses().ToArray();
+            Func<License, ProductRegInfo> regInfo = l => new ProductRegInfo() { ProductID = l.ProductID, Serial = l.Serial };
             RegistrationRequest request = new RegistrationRequest();
             request.User = RegistrationManager.User;
-            request.ProductRegistrations = aoLicenses.Select(l => new ProductRegInfo() { ProductID = l.ProductID, Serial = l.Serial }).ToArray();
-            request.ProductSubscriptions = aoLicenses.Where(l => l.Type == "Subscription").Select(l => new ProductRegInfo() { ProductID = l.ProductID, Serial = l.Serial }).ToArray();
+            request.ProductRegistrations = aoLicenses.Select(regInfo).ToArray();
+            request.ProductSubscriptions = aoLicenses.Where(l => l.Type == "Subscription").Select(regInfo).ToArray();
             return request;
         }
 

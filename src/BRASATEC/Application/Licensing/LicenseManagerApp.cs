@@ -67,11 +67,16 @@ namespace BRASATEC.Application.Licensing
         static void Load()
         {
             RegistrationManager.Load();
-            if (UserInfoChanged != null)
-                UserInfoChanged(null, EventArgs.Empty);
+            OnUserInfoChanged();
             OnLicensesChanged();
             CheckSubscriptions();
             RegisterOnline();
+        }
+
+        static void OnUserInfoChanged()
+        {
+            if (UserInfoChanged != null)
+                UserInfoChanged(null, EventArgs.Empty);
         }
 
         static void OnLicensesChanged()
@@ -153,8 +158,7 @@ namespace BRASATEC.Application.Licensing
                 RegistrationManager.User = dialog.User;
             }
             RegistrationManager.Save();
-            if (UserInfoChanged != null)
-                UserInfoChanged(null, EventArgs.Empty);
+            OnUserInfoChanged();
             RegisterOnline();
             return true;
         }

@@ -77,6 +77,9 @@ namespace BRASATEC.Application.Licensing.Tests
             File.WriteAllText(LicenseFilePath, "<ArrayOfLicense xmlns=\"Licenses\"><License><User>");
             Assert.Empty(LicenseFile.Load(LicenseFilePath));
             Assert.Contains("Reading the file", Log);
+
+            LicenseFile.Save(LicenseFilePath, aoLicenses);
+            Assert.Equal(2, LicenseFile.Load(LicenseFilePath).Count());
         }
 
         [Fact]

@@ -121,7 +121,7 @@ namespace BRASATEC.Application.Licensing.Tests
         }
 
         [Fact]
-        public void RegisteringManually_AnswersAnInvalidUnlockCodeWithTheFormsMessage()
+        public void RegisteringManually_AnswersAnInvalidUnlockCodeOrARefusalWithAMessage()
         {
             LicenseManagerApp.RegistrationManager.User = Ada();
             LicenseFile.Save(LicenseFilePath, new[] { Plain("PLOT") });
@@ -139,6 +139,14 @@ namespace BRASATEC.Application.Licensing.Tests
             Assert.Equal("ada@example.com", request.User.Email);
             Assert.StartsWith("The text used does not seem to be a valid registration response.", Messages.Single());
             Assert.False(File.Exists(Path.Combine(DataFolder, "Registrations.xml")));
+
+            WhenShown<ManualRegistrationForm>(dialog =>
+            {
+                Find<TextBox>(dialog, "txtUnlockCode").Text = Zip("<RegistrationRequestResponse><Success>false</Success></RegistrationRequestResponse>");
+                Find<Button>(dialog, "btOK").PerformClick();
+            });
+            LicenseManagerApp.RegisterManually();
+            Assert.Equal("The registration was refused.", Messages.Last());
         }
 
         [Fact]

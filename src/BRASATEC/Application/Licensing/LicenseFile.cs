@@ -22,12 +22,14 @@ namespace BRASATEC.Application.Licensing
                     // Load and Save must pass the same default namespace "Licenses", or the file
                     // will not read back.
                     XmlSerializer ser = new XmlSerializer(typeof(License[]), "Licenses");
-                    XmlTextReader xr = new XmlTextReader(strFile);
-                    // With DTD processing prohibited, a document type declaration makes the read
-                    // fail instead of being processed.
-                    xr.DtdProcessing = DtdProcessing.Prohibit;
-                    lic.AddRange((License[])ser.Deserialize(xr));
-                    xr.Close();
+                    // The reader is closed even when the read fails, so the file can be saved again.
+                    using (XmlTextReader xr = new XmlTextReader(strFile))
+                    {
+                        // With DTD processing prohibited, a document type declaration makes the read
+                        // fail instead of being processed.
+                        xr.DtdProcessing = DtdProcessing.Prohibit;
+                        lic.AddRange((License[])ser.Deserialize(xr));
+                    }
                 }
             } catch(Exception ex) {
                 lic.Clear();

@@ -56,7 +56,7 @@ namespace BRASATEC.Application.Licensing
         public static void LogEvent(string strFormat, params object[] args)
         {
             Directory.CreateDirectory(strDataFolder);
-            File.AppendAllText(strLogFile, string.Format("{0:u} {1}\n", DateTime.Now, string.Format(strFormat, args)));
+            File.AppendAllText(strLogFile, string.Format("{0:u} {1}\n", DateTime.UtcNow, string.Format(strFormat, args)));
         }
 
         public static IEnumerable<License> GetLicenses()
@@ -197,7 +197,7 @@ namespace BRASATEC.Application.Licensing
         static string ApplyResponse(RegistrationRequestResponse response)
         {
             if (!response.Success)
-                return response.FailureResponse;
+                return response.FailureResponse ?? "The registration was refused.";
             bool bRegistered = AddRegistration(response.Registration);
             foreach (string strSubscription in response.Subscriptions ?? new string[0])
                 SubscriptionManager.Add(strSubscription);

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BRASATEC.Application.Forms;
 
 namespace BRASATEC.Application.Licensing {
     /// <summary>

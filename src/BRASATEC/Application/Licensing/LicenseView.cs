@@ -101,9 +101,8 @@ namespace BRASATEC.Application.Licensing
                 lvLicenses.Items.Add(lvi);
 			}
 
-            // Column 5 is Expiration, as set by the designer's column order. A width of 0 hides it
-            // when no listed licence is a subscription.
-            lvLicenses.Columns[5].Width = (subscription ? 100 : 0);
+            // A width of 0 hides the Expiration column when no listed licence is a subscription.
+            chSubscription.Width = (subscription ? 100 : 0);
 
             lvLicenses.EndUpdate();
         }

@@ -60,7 +60,7 @@ namespace BRASATEC.Application.Licensing
 
         public static RegistrationRequest FromZippedXml(string strCompressedText)
         {
-            using (MemoryStream callbackStream = new MemoryStream())
+            using (MemoryStream decompressedStream = new MemoryStream())
             {
                 // Text that is not valid Base64 throws here, and data that is not valid gzip
                 // throws from Read. Both exceptions reach the caller.
@@ -75,14 +75,14 @@ namespace BRASATEC.Application.Licensing
                         int count = gz.Read(buffer, 0, buffer.Length);
                         while (count > 0)
                         {
-                            callbackStream.Write(buffer, 0, count);
+                            decompressedStream.Write(buffer, 0, count);
                             count = gz.Read(buffer, 0, buffer.Length);
                         }
                     }
                 }
 
                 // convert memory stream contents into a string
-                return FromXmlString(Encoding.UTF8.GetString(callbackStream.ToArray()));
+                return FromXmlString(Encoding.UTF8.GetString(decompressedStream.ToArray()));
             }
         }
     }

@@ -16,21 +16,21 @@ namespace BRASATEC.Application.Licensing
         {
             // Save stays disabled until the text looks like a complete registration block. The
             // TextChanged handler is what enables it.
-            this.toolStripButtonClose.Enabled = false;
+            this.toolStripButtonSave.Enabled = false;
             if (System.Windows.Forms.Clipboard.ContainsText())
             {
                 // Trimming lets a copied block with surrounding blank lines or spaces still pass
                 // the tag check.
-                string start = Clipboard.GetText().Trim();
-                if (start.StartsWith("<Registration>") && start.EndsWith("</Registration>"))
+                string clipboardText = Clipboard.GetText().Trim();
+                if (clipboardText.StartsWith("<Registration>") && clipboardText.EndsWith("</Registration>"))
                 {
                     this.toolStripStatusLabel.Text = "This registration was found on the clipboard.";
-                    this.txtUnlockCode.Text = start;
+                    this.txtUnlockCode.Text = clipboardText;
                 }
             }
         }
 
-        private void toolStripButtonClose_Click(object sender, EventArgs e)
+        private void toolStripButtonSave_Click(object sender, EventArgs e)
         {
             // UnlockCode is set only here, so closing the form any other way leaves it null.
             this.UnlockCode = this.txtUnlockCode.Text.Trim();
@@ -42,7 +42,7 @@ namespace BRASATEC.Application.Licensing
             string code = this.txtUnlockCode.Text.Trim();
             if (code.StartsWith("<Registration>") && code.EndsWith("</Registration>"))
             {
-                this.toolStripButtonClose.Enabled = true;
+                this.toolStripButtonSave.Enabled = true;
             }
         }
     }

@@ -35,7 +35,7 @@ namespace BRASATEC.Application.Licensing
         {
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripButtonClose = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonSave = new System.Windows.Forms.ToolStripButton();
             this.txtUnlockCode = new System.Windows.Forms.TextBox();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
@@ -44,7 +44,7 @@ namespace BRASATEC.Application.Licensing
             // 
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel,
-            this.toolStripButtonClose});
+            this.toolStripButtonSave});
             this.statusStrip.Location = new System.Drawing.Point(0, 254);
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.Size = new System.Drawing.Size(344, 22);
@@ -60,13 +60,13 @@ namespace BRASATEC.Application.Licensing
             this.toolStripStatusLabel.Text = "Please copy and paste your registration code";
             this.toolStripStatusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // toolStripButtonClose
+            // toolStripButtonSave
             // 
-            this.toolStripButtonClose.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButtonClose.Name = "toolStripButtonClose";
-            this.toolStripButtonClose.Size = new System.Drawing.Size(35, 20);
-            this.toolStripButtonClose.Text = "Save";
-            this.toolStripButtonClose.Click += new System.EventHandler(this.toolStripButtonClose_Click);
+            this.toolStripButtonSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButtonSave.Name = "toolStripButtonSave";
+            this.toolStripButtonSave.Size = new System.Drawing.Size(35, 20);
+            this.toolStripButtonSave.Text = "Save";
+            this.toolStripButtonSave.Click += new System.EventHandler(this.toolStripButtonSave_Click);
             // 
             // txtUnlockCode
             // 
@@ -100,7 +100,7 @@ namespace BRASATEC.Application.Licensing
 
         #endregion
 
-        private ToolStripButton toolStripButtonClose = new ToolStripButton();
+        private ToolStripButton toolStripButtonSave;
 
 
     }

@@ -34,7 +34,7 @@ namespace BRASATEC.Application.Licensing
                 HttpWebResponse wp = null;
                 try
                 {
-                    wp = (HttpWebResponse)((HttpWebRequest)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL)).GetResponse();
+                    wp = (HttpWebResponse)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL).GetResponse();
                     using (var reader = new StreamReader(wp.GetResponseStream()))
                     {
                         strRetVal = XmlSerializer<LicensingServicesLocations>.ReadFromString(reader.ReadToEnd(), "").RegistrationService;
@@ -60,7 +60,7 @@ namespace BRASATEC.Application.Licensing
                 HttpWebResponse wp = null;
                 try
                 {
-                    wp = (HttpWebResponse)((HttpWebRequest)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL)).GetResponse();
+                    wp = (HttpWebResponse)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL).GetResponse();
                     using (var reader = new StreamReader(wp.GetResponseStream()))
                     {
                         strRetVal = XmlSerializer<LicensingServicesLocations>.ReadFromString(reader.ReadToEnd(), "").SubscriptionService;
@@ -86,7 +86,7 @@ namespace BRASATEC.Application.Licensing
                 HttpWebResponse wp = null;
                 try
                 {
-                    wp = (HttpWebResponse)((HttpWebRequest)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL)).GetResponse();
+                    wp = (HttpWebResponse)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL).GetResponse();
                     using (var reader = new StreamReader(wp.GetResponseStream()))
                     {
                         strRetVal = XmlSerializer<LicensingServicesLocations>.ReadFromString(reader.ReadToEnd(), "").VerificationService;
@@ -112,7 +112,7 @@ namespace BRASATEC.Application.Licensing
                 HttpWebResponse wp = null;
                 try
                 {
-                    wp = (HttpWebResponse)((HttpWebRequest)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL)).GetResponse();
+                    wp = (HttpWebResponse)HttpWebRequest.Create(LicensingServicesLocator.strProxyURL).GetResponse();
                     using (var reader = new StreamReader(wp.GetResponseStream()))
                     {
                         strRetVal = XmlSerializer<LicensingServicesLocations>.ReadFromString(reader.ReadToEnd(), "").ManualRegistrationPage;

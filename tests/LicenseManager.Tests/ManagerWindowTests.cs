@@ -9,9 +9,9 @@ using Xunit;
 
 namespace BRASATEC.Application.Licensing.Tests
 {
-    public class ManagerJobTests : ManagerTest, IClassFixture<StandIn>
+    public class ManagerWindowTests : ManagerTest, IClassFixture<StandIn>
     {
-        public ManagerJobTests(StandIn standIn)
+        public ManagerWindowTests(StandIn standIn)
         {
             standIn.Use();
         }
